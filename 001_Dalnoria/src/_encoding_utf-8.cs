@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dalnoria;
 using SLMA;
-using SLMA.UPool;
+using static SLMA.UPool;
 using UnityEngine;
 
 /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using Landfall.TABS;
-using Landfall.TABS.Workshop;
 using Landfall.TABS.AI.Components.Modifiers;
 using SLMA;
 using UnityEngine;
@@ -44,7 +43,7 @@ public class SLMATool{
 	/// With no unit given, a template taken from the loader's blueprints is cloned and stripped of
 	/// props, right weapon and movement, then set to keep ranged distance.
 	/// </summary>
-	public static UnitBlueprint CreateUnit(string name, UnitBlueprint unit, Faction faction, Sprite sprite){
+	public static UnitBlueprint CreateUnit(string name, UnitBlueprint unit, Faction faction, Sprite sprite = null){
 		LandfallUnitDatabase CMBDatabase = LandfallUnitDatabase.GetDatabase();
 		if(unit != null){
 			var unitBlueprint = GameObject.Instantiate(unit);

@@ -93,6 +93,7 @@ namespace Dalnoria
 			SLMA.UPool.MyPool.AddObject("近战闪避", (GameObject)SLMALoader.SDic["moves"]["Fencer_Dodge"], true, HideFlags.DontSaveInBuild | HideFlags.DontSaveInEditor | HideFlags.DontUnloadUnusedAsset);
 			SLMA.UPool.MyPool.AddObject("地刺-", (GameObject)SLMALoader.SDic["moves"]["Move_Vlad_Stakes"], true, HideFlags.DontSaveInBuild | HideFlags.DontSaveInEditor | HideFlags.DontUnloadUnusedAsset);
 			SLMA.UPool.MyPool.AddObject("霓虹风暴", (GameObject)SLMALoader.SDic["moves"]["Move_Sensei_Tornado"], true, HideFlags.DontSaveInBuild | HideFlags.DontSaveInEditor | HideFlags.DontUnloadUnusedAsset);
+			MasterObject = SLMATool.CreateCombatMove("Headbutter_Damage_Head", "zombiebite").transform.parent.gameObject;
 			#endregion
 
 			//添加装饰物

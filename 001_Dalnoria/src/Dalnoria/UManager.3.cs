@@ -1,26 +1,13 @@
 using SLMA;
 using System.Collections.Generic;
-using FMOD;
-using FMODUnity;
 using UnityEngine;
 using Landfall.TABS;
 using BepInEx;
-using Landfall.TABS.GameState.SubStates;
-using Landfall.TABS.UI;
-using Landfall.TABS.UIBlueprints;
-using UnityEngine.UIElements;
 using Debug = UnityEngine.Debug;
-using UnityEngine.SceneManagement;
-using Landfall.TABS.GameState;
-using Landfall.Network;
-using Sirenix.Serialization;
-using UnityEngine.Networking;
 using File = System.IO.File;
 using Stopwatch = System.Diagnostics.Stopwatch;
-using Assets.Proc_Gen_Modules.Scripts;
 using System.CodeDom.Compiler;
 using Landfall.TABS.AI;
-using UnityEngine.UIElements.UIR;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
@@ -346,7 +333,7 @@ namespace Dalnoria
                         unit.m_props = new GameObject[]
                         {
                             UPool.MyPool.GetObject("忍者头盔"),  // 道具
-                            UPool.MyPool.GetObject("忍者口罩"),
+                            UPool.MyPool.GetObject("忍者面罩"),
                             UPool.MyPool.GetObject("忍者盔甲"),
                             UPool.MyPool.GetObject("忍者衣服"),
                             UPool.MyPool.GetObject("忍者护肩"),

@@ -1,7 +1,5 @@
 using Landfall.TABS;
-using Landfall.TABS.GameState;
-using LLHandlers;
-using SLMA.UPool;
+using static SLMA.UPool;
 using UnityEngine;
 using static SLMALoader;
 
@@ -9,7 +7,6 @@ namespace Dalnoria
 {
     public static partial class UManager
     {
-        public static string 注释;
         /// <summary>
         /// Tints every material slot of the given effect when it is one of two pooled effects.
         /// Other effects are left unchanged.

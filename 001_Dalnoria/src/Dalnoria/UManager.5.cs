@@ -2,25 +2,18 @@ using BepInEx;
 using Landfall.TABS;
 using Landfall.TABS.AI.Components;
 using SLMA;
-using SLMA.UPool;
+using static SLMA.UPool;
 using System;
 using System.Collections.Generic;
 using System.IO.Compression;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using UnityEngine;
-using UnityEngine.Playables;
-using UnityEngine.Rendering;
-using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 
 namespace Dalnoria
 {
     public static partial class UManager
     {
-        public static string 注释;
-        public static UnitBlueprint 骷髅兵;
-        public static UnitBlueprint 税刺党士兵;
         /// <summary>
         /// Applies per-weapon tuning by comparing the given object with each pooled object, so the
         /// changes only take effect when the caller passes the pooled instance itself rather than a

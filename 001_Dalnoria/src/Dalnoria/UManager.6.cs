@@ -3,13 +3,10 @@ using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using BepInEx;
-using BepInEx.Configuration;
 using Landfall.TABS;
 using Landfall.TABS.AI;
-using Landfall.TABS.GameMode;
 using SLMA;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 
 namespace Dalnoria
 {
@@ -18,9 +15,8 @@ namespace Dalnoria
     /// Every branch is a separate if rather than else-if, so an object that matches several keys
     /// gets every matching change.
     /// </summary>
-    public static class UManager
+    public static partial class UManager
     {
-		public static string 注释;
         /// <summary>
         /// A projectile is matched by comparing its name with the name of the ObjectToSpawn on the
         /// pooled weapon. Each check fetches the weapon again, so a missing key or a weapon without

@@ -1,6 +1,5 @@
 using Landfall.TABS;
-using SLMA.UPool;
-using SLMA.UserData;
+using static SLMA.UPool;
 using UnityEngine;
 
 namespace Dalnoria;

@@ -4,29 +4,18 @@ using SLMA;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
-using SLMA.UPool;
+using static SLMA.UPool;
 
 namespace Dalnoria
 {
     public static partial class UManager
     {
-        /// <summary>
-        /// Display values for the mod's author and name fields.
-        /// </summary>
-        public static string 修改作者 = "示例作者";
-        public static string 模组名字 = "税次元";
-        /// <summary>
-        /// Relative folder for the mod's image package.
-        /// </summary>
-        public static string Path = @"SLMApackage\image";
         public static GameObject MasterObject { get; private set; }
-        public static bool 是否弹窗 = false;
         public static void SetAllGameObject(GameObject all, Landfall.TABS.LandfallUnitDatabase db)
         {
 
         }
 
-        public static readonly Color redZombieColor = new Color(0, 0.5f, 0);
         public static void Rider(Landfall.TABS.UnitBlueprint unit, Landfall.TABS.UnitBlueprint[] riders)
         {
             unit.SetField("Riders", riders);

@@ -1,11 +1,8 @@
 using System.IO;
 using UnityEngine;
 using Landfall.TABS;
-using UMB;
 using Landfall.TABS.AI;
-using Landfall.TABS.Data;
 using static Dalnoria.UManager;
-using ItemDatabase = Landfall.TABS.GameData.ItemDatabase;
 
 namespace Dalnoria;
 
