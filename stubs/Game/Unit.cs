@@ -35,6 +35,7 @@ namespace Landfall.TABS
             unit.unitBlueprint = this;
             unit.data.team = team;
             unit.data.health = health;
+            Paint(go, team);
             foreach (Rigidbody rig in unit.data.allRigs.AllRigs)
                 rig.mass *= massMultiplier;
             var spawned = new List<GameObject> { go };

@@ -85,8 +85,11 @@ namespace UnityEngine
 
     public static class Resources
     {
-        /// <summary>Every live object of the type, hidden and inactive ones too, in creation order.</summary>
-        public static T[] FindObjectsOfTypeAll<T>() where T : Object { return Engine.live.OfType<T>().ToArray(); }
+        /// <summary>
+        /// Every live object of the type, hidden and inactive ones too, newest first: objects made at run time come
+        /// before the ones loaded earlier, as in the engine's own order of instance ids.
+        /// </summary>
+        public static T[] FindObjectsOfTypeAll<T>() where T : Object { return Engine.live.OfType<T>().Reverse().ToArray(); }
     }
 
     /// <summary>The host's side of the engine: the object registry, copies and the frame loop.</summary>
