@@ -29,7 +29,7 @@ public class DalnoriaTests
 
     static Faction[] Factions()
     {
-        return ((List<Faction>)LandfallUnitDatabase.GetDatabase().GetField("Factions")).Where(f => f.Entity.Name.StartsWith("税")).ToArray();
+        return ((List<Faction>)LandfallUnitDatabase.GetDatabase().GetField("Factions")).Where(f => (f.Entity.Name ?? "").StartsWith("税")).ToArray();
     }
 
     static UnitBlueprint Blueprint(string name)
@@ -112,7 +112,7 @@ public class DalnoriaTests
     public void EveryDalnoriaBlueprintFindsTheObjectsItNames()
     {
         World.Load();
-        var mod = Resources.FindObjectsOfTypeAll<UnitBlueprint>().Where(b => b.Entity.Name.Any(c => c > 0x2E80)).ToArray();
+        var mod = Resources.FindObjectsOfTypeAll<UnitBlueprint>().Where(b => (b.Entity.Name ?? "").Any(c => c > 0x2E80)).ToArray();
         Assert.Equal(25, mod.Length);
         Assert.All(mod, b => Assert.All(
             (b.m_props ?? new GameObject[0]).Concat(b.objectsToSpawnAsChildren ?? new GameObject[0]).Cast<Object>().Concat(b.Riders ?? new UnitBlueprint[0]),
