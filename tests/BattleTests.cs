@@ -25,12 +25,7 @@ public class BattleTests : IDisposable
         foreach (Object o in made) Object.DestroyImmediate(o);
     }
 
-    /// <summary>Dalnoria's own pool (UPool.MyPool answers the calling assembly).</summary>
-    static GameObject Pool(string key)
-    {
-        var pools = (Dictionary<Assembly, UPool>)typeof(UPool).GetField("instances", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        return pools[typeof(UManager).Assembly].GetObject(key);
-    }
+    static GameObject Pool(string key) => World.Pool(key);
 
     static GameObject W(string name) => (GameObject)SLMALoader.SDic["weapons"][name];
 

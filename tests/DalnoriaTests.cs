@@ -15,12 +15,7 @@ public class DalnoriaTests
 {
     static readonly Color Grey4 = new Color(0.4f, 0.4f, 0.4f);
 
-    // Dalnoria's own pool (UPool.MyPool picks the pool of its calling assembly).
-    static GameObject Pool(string key)
-    {
-        var pools = (IDictionary)typeof(UPool).GetField("instances", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        return ((UPool)pools[typeof(UManager).Assembly]).GetObject(key);
-    }
+    static GameObject Pool(string key) => World.Pool(key);
 
     static GameObject Src(string table, string key) { return (GameObject)SLMALoader.SDic[table][key]; }
     static Material Mat(string key) { return (Material)SLMALoader.SDic["materials"][key]; }

@@ -1,4 +1,6 @@
-using System.Linq;
+using System.Collections.Generic;
+using System.Reflection;
+using SLMA;
 using BepInEx.Bootstrap;
 using UnityEngine;
 using Xunit;
@@ -20,6 +22,13 @@ public static class World
         Dalnoria.UManager.是否弹窗 = false;
         GameContent.Build();
         Chainloader.Start(new[] { typeof(SLMA.UPool).Assembly.Location, typeof(Dalnoria.UManager).Assembly.Location });
+    }
+
+    /// <summary>Dalnoria's own pool (UPool.MyPool answers the calling assembly).</summary>
+    public static GameObject Pool(string key)
+    {
+        var pools = (Dictionary<Assembly, UPool>)typeof(UPool).GetField("instances", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        return pools[typeof(Dalnoria.UManager).Assembly].GetObject(key);
     }
 
     /// <summary>Runs frames of the given length.</summary>
