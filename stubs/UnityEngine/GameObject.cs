@@ -51,7 +51,6 @@ namespace UnityEngine
         public T GetComponent<T>() { return components.OfType<T>().FirstOrDefault(); }
         public T GetComponentInChildren<T>() { return GetComponentsInChildren<T>().FirstOrDefault(); }
         public T[] GetComponentsInChildren<T>() { return Walk().SelectMany(g => g.components.OfType<T>()).ToArray(); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive) { return GetComponentsInChildren<T>(); }
         public T GetComponentInParent<T>()
         {
             for (Transform t = transform; t != null; t = t.parent)
@@ -91,7 +90,6 @@ namespace UnityEngine
         public Component GetComponent(Type type) { return gameObject_.GetComponent(type); }
         public T GetComponentInChildren<T>() { return gameObject_.GetComponentInChildren<T>(); }
         public T[] GetComponentsInChildren<T>() { return gameObject_.GetComponentsInChildren<T>(); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive) { return gameObject_.GetComponentsInChildren<T>(); }
         public T GetComponentInParent<T>() { return gameObject_.GetComponentInParent<T>(); }
 
         internal override void DestroyNow()

@@ -79,7 +79,6 @@ namespace UnityEngine
         public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
 
         public static Color white { get { return new Color(1f, 1f, 1f); } }
-        public static Color black { get { return new Color(0f, 0f, 0f); } }
 
         /// <summary>t is clamped to 0..1; the channels are not.</summary>
         public static Color Lerp(Color a, Color b, float t)

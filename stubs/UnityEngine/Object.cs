@@ -106,7 +106,6 @@ namespace UnityEngine
         public static void Step(float seconds)
         {
             Time.deltaTime = seconds;
-            Time.time += seconds;
             var behaviours = live.OfType<MonoBehaviour>().ToList();
             foreach (var b in behaviours)
             {
@@ -251,13 +250,11 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime;
-        public static float time;
     }
 
     public static class Debug
     {
         public static void Log(object message) { Console.WriteLine(message); }
-        public static void LogError(object message) { Console.WriteLine(message); }
     }
 
     public static class Application
@@ -276,6 +273,5 @@ namespace UnityEngine
     {
         public const float Infinity = float.PositiveInfinity;
         public static float Clamp01(float v) { return v < 0f ? 0f : v > 1f ? 1f : v; }
-        public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
     }
 }

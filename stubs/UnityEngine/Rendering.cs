@@ -25,10 +25,7 @@ namespace UnityEngine
         }
 
         public void SetFloat(string property, float value) { floats[property] = value; }
-        public float GetFloat(string property) { return floats.TryGetValue(property, out var v) ? v : 0f; }
-        public void EnableKeyword(string keyword) { keywords.Add(keyword); }
         public void DisableKeyword(string keyword) { keywords.Remove(keyword); }
-        public bool IsKeywordEnabled(string keyword) { return keywords.Contains(keyword); }
     }
 
     /// <summary>
@@ -129,14 +126,13 @@ namespace UnityEngine
 
     public partial class Sprite : Object
     {
-        public Texture2D texture { get; private set; }
         public Rect rect { get; private set; }
         /// <summary>The pivot in pixels from the rect's corner.</summary>
         public Vector2 pivot { get; private set; }
 
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
         {
-            return new Sprite { texture = texture, rect = rect, pivot = new Vector2(pivot.x * rect.width, pivot.y * rect.height) };
+            return new Sprite { rect = rect, pivot = new Vector2(pivot.x * rect.width, pivot.y * rect.height) };
         }
     }
 }
