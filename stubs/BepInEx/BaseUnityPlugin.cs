@@ -22,7 +22,7 @@ namespace BepInEx.Bootstrap
 {
     public static class Chainloader
     {
-        public static GameObject ManagerObject { get; private set; }
+        static GameObject manager;
         public static readonly Dictionary<string, BaseUnityPlugin> Plugins = new Dictionary<string, BaseUnityPlugin>();
 
         /// <summary>
@@ -31,10 +31,10 @@ namespace BepInEx.Bootstrap
         /// </summary>
         public static void Start(IEnumerable<string> pluginFiles)
         {
-            if (ManagerObject == null)
+            if (manager == null)
             {
-                ManagerObject = new GameObject("BepInEx_Manager");
-                UnityEngine.Object.DontDestroyOnLoad(ManagerObject);
+                manager = new GameObject("BepInEx_Manager");
+                UnityEngine.Object.DontDestroyOnLoad(manager);
             }
             var folders = pluginFiles.Select(f => Path.GetDirectoryName(Path.GetFullPath(f))).Distinct().ToList();
             AppDomain.CurrentDomain.AssemblyResolve += (sender, args) =>
@@ -51,7 +51,7 @@ namespace BepInEx.Bootstrap
                     var info = (BepInPlugin)type.GetCustomAttributes(typeof(BepInPlugin), false).FirstOrDefault();
                     if (info == null || Plugins.ContainsKey(info.GUID)) continue;
                     Debug.Log("Loading [" + info.Name + " " + info.Version + "]");
-                    Plugins[info.GUID] = (BaseUnityPlugin)ManagerObject.AddComponent(type);
+                    Plugins[info.GUID] = (BaseUnityPlugin)manager.AddComponent(type);
                 }
             }
         }

@@ -213,13 +213,11 @@ public class UnitAPI : MonoBehaviour
 {
     private bool m_isRangedUnit;
     internal bool isRanged;
-    internal List<IMovementComponent> movement;
 
-    /// <summary>Puts the ranged flag and the blueprint's movement into effect.</summary>
+    /// <summary>Puts the ranged flag into effect.</summary>
     public void UpdateECSValues()
     {
         isRanged = m_isRangedUnit;
-        movement = GetComponent<Unit>().unitBlueprint.MovementComponents;
     }
 }
 
