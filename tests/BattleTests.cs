@@ -364,7 +364,7 @@ public class BattleTests : IDisposable
     [Fact]
     public void HomingSteersTowardsTheTargetRigAndOnlySpinsWithoutOne()
     {
-        var up = Pool("Super雷").GetComponent<追踪>().upTarget;
+        var up = ((GameObject)SLMALoader.SDic["projectiles"]["P_MagicMissile"]).GetComponent<MoveTransformMissile>().upTarget;
         var rot = up.localRotation;
         try
         {
@@ -378,6 +378,9 @@ public class BattleTests : IDisposable
             Engine.Step(0.02f);
             Assert.Equal(new Vector3(0f, 0f, 5f), idle.GetComponent<MoveTransform>().velocity);
             Assert.NotEqual(upBefore, idle.GetComponent<追踪>().upTarget.up);
+            Assert.Same(idle.transform, idle.GetComponent<追踪>().upTarget.parent);
+            Assert.NotSame(homing.GetComponent<追踪>().upTarget, idle.GetComponent<追踪>().upTarget);
+            Assert.Equal(Quaternion.identity, up.localRotation);
         }
         finally
         {

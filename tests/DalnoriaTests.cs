@@ -205,6 +205,24 @@ public class DalnoriaTests
     }
 
     [Fact]
+    public void SetUnitsRetintsAModelWhoseRootHasATeamColorAndAChildRendererNone()
+    {
+        World.Load();
+        foreach (var key in new[] { "霓虹将军模型", "青税模型", "焰之巨人模型" })
+        {
+            var unit = Object.Instantiate(Pool(key));
+            unit.name = Pool(key).name;
+            unit.AddComponent<TeamColor>();
+            new GameObject("dal-bare").AddComponent<MeshRenderer>().transform.SetParent(unit.transform);
+            var body = unit.GetComponentInChildren<SkinnedMeshRenderer>().GetComponent<TeamColor>();
+            body.redMaterial = body.blueMaterial = null;
+            UManager.SetUnits(unit.GetComponent<Unit>(), LandfallUnitDatabase.GetDatabase());
+            Assert.True(body.redMaterial && body.blueMaterial, key);
+            Object.DestroyImmediate(unit);
+        }
+    }
+
+    [Fact]
     public void RiderSetsTheBlueprintsRiders()
     {
         World.Load();

@@ -85,7 +85,7 @@ public class SlmaTests
         var first = pool.AddObject("slma-dup", Asset("clothes", "Asia_Helmet002"));
         int count = Objects("CharacterProps").Count;
         Assert.Throws<ArgumentException>(() => pool.AddObject("slma-dup", Asset("clothes", "Asia_Helmet002")));
-        Assert.Equal(count + 1, Objects("CharacterProps").Count);
+        Assert.Equal(count, Objects("CharacterProps").Count);
         Assert.Same(first, pool.GetObject("slma-dup"));
         var plain = new GameObject("slma-plain");
         pool.AddObject("slma-plain", plain, false);

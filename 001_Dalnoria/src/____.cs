@@ -73,7 +73,7 @@ public class 武器盗窃 : CollisionWeaponEffect
             foreach (var joint in joints)
             {
                 // ✅ 判断：连接对象 或 自己所在对象 有新武器的Transform
-                if (joint.connectedBody == newWeapon.transform ||
+                if (joint.connectedBody && joint.connectedBody.transform == newWeapon.transform ||
                     joint.transform == newWeapon.transform)
                 {
                     Object.Destroy(joint);

@@ -319,7 +319,7 @@ public class 偷窃者 : CollisionWeaponEffect
     public override void DoEffect(Transform hitTransform, Collision collision)
     {
         // Hits on dead units are ignored before any other lookup.
-        if (hitTransform.root.GetComponent<Landfall.TABS.Unit>().data.Dead)
+        if (hitTransform.root.GetComponent<Landfall.TABS.Unit>() && hitTransform.root.GetComponent<Landfall.TABS.Unit>().data.Dead)
             return;
         // Only hits on a rigidbody of a unit from another team can steal.
         if (hitTransform.GetComponent<Rigidbody>() != null && 
@@ -463,14 +463,14 @@ public class 追踪 : MonoBehaviour
         }
         this.upTarget.Rotate(base.transform.forward * this.rot * Time.deltaTime);
     }
-    public 追踪()
+    private void Awake()
     {
         {
             var data = SLMALoader.SDic;
-            // Curves and upTarget are read from the loaded P_MagicMissile prefab when the
-            // component is constructed.
+            // Curves are read from the loaded P_MagicMissile prefab when the component wakes;
+            // upTarget is this projectile's own copy of the prefab's.
             var temp = (data["projectiles"]["P_MagicMissile"] as GameObject).GetComponent<MoveTransformMissile>();
-            upTarget = temp.upTarget;
+            upTarget = Instantiate(temp.upTarget, transform);
 
             upForceOverRange = temp.upForceOverRange;
 

@@ -389,7 +389,7 @@ namespace Dalnoria
 			temp14.GetComponentInChildren<Explosion>().ignoreTeamMates = true;
 			foreach (var i in temp14.GetComponentsInChildren<Renderer>())
 				for (int j = 0; j < i.materials.Length; j++)
-					i.materials[j++].color = new Color(1.5f, 0f, 0f);
+					i.materials[j].color = new Color(1.5f, 0f, 0f);
 
 
 			var temp15 = SLMA.UPool.MyPool.AddObject("地刺=", (GameObject)SLMALoader.SDic["explosions"]["E_BoneSpell"]);
@@ -402,7 +402,7 @@ namespace Dalnoria
 			temp15.GetComponentInChildren<Explosion>().ignoreTeamMates = true;
 			foreach (var i in temp15.GetComponentsInChildren<Renderer>())
 				for (int j = 0; j < i.materials.Length; j++)
-					i.materials[j++].color = new Color(0.25f, 0.25f, 0.25f);
+					i.materials[j].color = new Color(0.25f, 0.25f, 0.25f);
 
 
 			// This entry is taken from the explosions table under a projectile-style key. The cast

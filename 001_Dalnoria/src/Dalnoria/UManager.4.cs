@@ -58,6 +58,7 @@ namespace Dalnoria
                 {
                     foreach (var tc in unit.gameObject.GetComponentsInChildren<Renderer>())
                     {
+                        if (!tc.GetComponent<TeamColor>()) continue;
                         tc.GetComponent<TeamColor>().blueMaterial = (Material)SDic["materials"]["black"];
                         tc.GetComponent<TeamColor>().redMaterial = (Material)SDic["materials"]["black"];
                     }
@@ -83,6 +84,7 @@ namespace Dalnoria
                 {
                     foreach (var tc in unit.gameObject.GetComponentsInChildren<Renderer>())
                     {
+                        if (!tc.GetComponent<TeamColor>()) continue;
                         tc.GetComponent<TeamColor>().blueMaterial = (Material)SDic["materials"]["grey2"];
                         tc.GetComponent<TeamColor>().redMaterial = (Material)SDic["materials"]["Darkergrey"];
                     }
@@ -118,6 +120,7 @@ namespace Dalnoria
                 {
                     foreach (var tc in unit.gameObject.GetComponentsInChildren<Renderer>())
                     {
+                        if (!tc.GetComponent<TeamColor>()) continue;
                         tc.GetComponent<TeamColor>().blueMaterial = material;
                         tc.GetComponent<TeamColor>().redMaterial = material;
                     }

@@ -175,8 +175,9 @@ namespace Dalnoria
                     renderer.shadowBias = 0.1f;
                 }
                 foreach (var item in weapon.GetComponentsInChildren<Renderer>())
-                    foreach (var item1 in item.materials)
-                        item1.color = new Color(0, 3f, 3);
+                    if (!(item is TrailRenderer))
+                        foreach (var item1 in item.materials)
+                            item1.color = new Color(0, 3f, 3);
             }
             // The ranged branches swap the projectile prefab but keep the weapon's other firing
             // parameters unless they are set here.
@@ -327,6 +328,7 @@ namespace Dalnoria
                 // their colour, and missing ones are skipped.
                 foreach (var dr in weapon.GetComponentsInChildren<Renderer>())
                 {
+                    if (dr is TrailRenderer) continue;
                     Material[] mats = dr.materials;
                     for (int i = 0; i < mats.Length; ++i)
                     {

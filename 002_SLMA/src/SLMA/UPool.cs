@@ -64,11 +64,12 @@ public class UPool
 	/// <summary>
 	/// Stores a copy, or the object itself when makeCopy is false, under the pool parent and
 	/// registers its database entity. A null object returns null. A name that is already in this
-	/// pool makes the final Add throw, after the object has already been parented and registered.
+	/// pool throws before anything is copied, parented or registered.
 	/// </summary>
 	public GameObject AddObject(string name, GameObject obj, bool makeCopy = true, HideFlags hideFlags = HideFlags.DontSave, Sprite icon = null, int id = 0, bool showInEditor = false){
 		LandfallUnitDatabase DB = LandfallUnitDatabase.GetDatabase();
 		if(!obj)return null;
+		if(dic.ContainsKey(name))throw new System.ArgumentException("An item with the same key has already been added: " + name);
 		var gameObject = obj;
 		if(obj){
 			if(makeCopy)gameObject = GameObject.Instantiate(obj, daddy.transform);
