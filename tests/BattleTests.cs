@@ -366,26 +366,18 @@ public class BattleTests : IDisposable
     {
         var up = ((GameObject)SLMALoader.SDic["projectiles"]["P_MagicMissile"]).GetComponent<MoveTransformMissile>().upTarget;
         var rot = up.localRotation;
-        try
-        {
-            up.localRotation = Quaternion.identity;
-            var target = Spawn(620f, Team.Red, null);
-            var homing = Missile(600f, Vector3.zero, target.data.mainRig);
-            var idle = Missile(640f, new Vector3(0f, 0f, 5f), null);
-            Engine.Step(0.02f);
-            Assert.True(homing.GetComponent<MoveTransform>().velocity.x > 0f);
-            var upBefore = idle.GetComponent<追踪>().upTarget.up;
-            Engine.Step(0.02f);
-            Assert.Equal(new Vector3(0f, 0f, 5f), idle.GetComponent<MoveTransform>().velocity);
-            Assert.NotEqual(upBefore, idle.GetComponent<追踪>().upTarget.up);
-            Assert.Same(idle.transform, idle.GetComponent<追踪>().upTarget.parent);
-            Assert.NotSame(homing.GetComponent<追踪>().upTarget, idle.GetComponent<追踪>().upTarget);
-            Assert.Equal(Quaternion.identity, up.localRotation);
-        }
-        finally
-        {
-            up.localRotation = rot;
-        }
+        var target = Spawn(620f, Team.Red, null);
+        var homing = Missile(600f, Vector3.zero, target.data.mainRig);
+        var idle = Missile(640f, new Vector3(0f, 0f, 5f), null);
+        Engine.Step(0.02f);
+        Assert.True(homing.GetComponent<MoveTransform>().velocity.x > 0f);
+        var upBefore = idle.GetComponent<追踪>().upTarget.up;
+        Engine.Step(0.02f);
+        Assert.Equal(new Vector3(0f, 0f, 5f), idle.GetComponent<MoveTransform>().velocity);
+        Assert.NotEqual(upBefore, idle.GetComponent<追踪>().upTarget.up);
+        Assert.Same(idle.transform, idle.GetComponent<追踪>().upTarget.parent);
+        Assert.NotSame(homing.GetComponent<追踪>().upTarget, idle.GetComponent<追踪>().upTarget);
+        Assert.Equal(rot, up.localRotation);
     }
 
     [Fact]
