@@ -1,6 +1,5 @@
 using System.Collections;
 using UnityEngine;
-using System.Runtime;
 
 /// <summary>
 /// Enlarges this object and its root once on start.

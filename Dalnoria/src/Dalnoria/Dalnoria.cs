@@ -1,10 +1,6 @@
-using System.Collections.Concurrent;
-using System.Reflection.Emit;
 using BepInEx;
-using BepInEx.Bootstrap;
 using Landfall.TABS;
 using Landfall.TABS.UnitEditor;
-using SLMAcore;
 using UnityEngine;
 namespace Dalnoria
 {

@@ -2,15 +2,6 @@ using SLMA;
 using System.Collections.Generic;
 using UnityEngine;
 using Landfall.TABS;
-using BepInEx;
-using Debug = UnityEngine.Debug;
-using File = System.IO.File;
-using Stopwatch = System.Diagnostics.Stopwatch;
-using System.CodeDom.Compiler;
-using Landfall.TABS.AI;
-using System.IO;
-using System.Runtime.CompilerServices;
-using System.Windows.Forms;
 using Landfall.TABS.AI.Components.Modifiers;
 namespace Dalnoria
 {

@@ -1,10 +1,7 @@
-using BepInEx;
-using Dalnoria;
 using SLMA;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
-using static SLMA.UPool;
 
 namespace Dalnoria
 {

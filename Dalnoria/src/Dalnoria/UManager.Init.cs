@@ -1,6 +1,5 @@
 using Landfall.TABS;
 using UnityEngine;
-using SLMA;
 
 namespace Dalnoria
 {

@@ -1,10 +1,4 @@
-using System;
-using System.Runtime.CompilerServices;
-using System.Security.Cryptography;
-using System.Windows.Forms;
-using BepInEx;
 using Landfall.TABS;
-using Landfall.TABS.AI;
 using SLMA;
 using UnityEngine;
 

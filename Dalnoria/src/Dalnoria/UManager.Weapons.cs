@@ -1,13 +1,6 @@
-using BepInEx;
 using Landfall.TABS;
-using Landfall.TABS.AI.Components;
-using SLMA;
 using static SLMA.UPool;
-using System;
 using System.Collections.Generic;
-using System.IO.Compression;
-using System.Runtime.CompilerServices;
-using System.Windows.Forms;
 using UnityEngine;
 
 namespace Dalnoria

@@ -1,8 +1,5 @@
-using System.IO;
 using UnityEngine;
 using Landfall.TABS;
-using Landfall.TABS.AI;
-using static Dalnoria.UManager;
 
 namespace Dalnoria;
 

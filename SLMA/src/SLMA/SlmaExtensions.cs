@@ -1,6 +1,5 @@
 using HarmonyLib;
 using UnityEngine;
-using Landfall.TABS;
 
 
 namespace SLMA{
