@@ -110,9 +110,9 @@ public class Zombification : UnitEffectBase
     }
     public static Zombification ConvenientInstance(float infectionPower = 5f)
     {
-        Zombification thing = new GameObject { hideFlags = HideFlags.HideAndDontSave }.AddComponent<Zombification>();
-        thing.infectionRate = infectionPower;
-        return thing;
+        Zombification instance = new GameObject { hideFlags = HideFlags.HideAndDontSave }.AddComponent<Zombification>();
+        instance.infectionRate = infectionPower;
+        return instance;
     }
     public override void DoEffect()
     {
@@ -194,46 +194,46 @@ public class Zombification : UnitEffectBase
         if (unit.WeaponHandler.leftWeapon != null)
             unit.WeaponHandler.leftWeapon.transform.SetParent(null);
         // The blueprint is cloned, so editing it leaves the original unit type unchanged.
-        Landfall.TABS.UnitBlueprint oldbp = GameObject.Instantiate(unit.unitBlueprint);
+        Landfall.TABS.UnitBlueprint zombieBlueprint = GameObject.Instantiate(unit.unitBlueprint);
 
-        oldbp.Entity.Name = "Zombie";
+        zombieBlueprint.Entity.Name = "Zombie";
 
-        oldbp.Mount = null;
-        oldbp.Riders = new Landfall.TABS.UnitBlueprint[0];
-        oldbp.MovementComponents = new List<Landfall.TABS.AI.Components.Modifiers.IMovementComponent>() { new Landfall.TABS.AI.Components.Modifiers.KeepPreferredDistance() };
-        oldbp.TargetingComponent = new Landfall.TABS.AI.Components.Tags.EnemyLeastWeightTargeting();
+        zombieBlueprint.Mount = null;
+        zombieBlueprint.Riders = new Landfall.TABS.UnitBlueprint[0];
+        zombieBlueprint.MovementComponents = new List<Landfall.TABS.AI.Components.Modifiers.IMovementComponent>() { new Landfall.TABS.AI.Components.Modifiers.KeepPreferredDistance() };
+        zombieBlueprint.TargetingComponent = new Landfall.TABS.AI.Components.Tags.EnemyLeastWeightTargeting();
 
-        oldbp.SetField("deathRef", DeathRef);
-        oldbp.SetField("vocalRef", VocalRef);
-        oldbp.health *= 0.75f;
-        oldbp.holdinigWithTwoHands = false;
+        zombieBlueprint.SetField("deathRef", DeathRef);
+        zombieBlueprint.SetField("vocalRef", VocalRef);
+        zombieBlueprint.health *= 0.75f;
+        zombieBlueprint.holdinigWithTwoHands = false;
 
         // Adds the bite object once. A null array is created, and an existing entry is not added
         // twice.
-        if (oldbp.objectsToSpawnAsChildren == null)
-            oldbp.objectsToSpawnAsChildren = new GameObject[] { UManager.MasterObject.transform.Find("zombiebite").gameObject };
-        else if (!oldbp.objectsToSpawnAsChildren.Contains(UManager.MasterObject.transform.Find("zombiebite").gameObject))
+        if (zombieBlueprint.objectsToSpawnAsChildren == null)
+            zombieBlueprint.objectsToSpawnAsChildren = new GameObject[] { UManager.MasterObject.transform.Find("zombiebite").gameObject };
+        else if (!zombieBlueprint.objectsToSpawnAsChildren.Contains(UManager.MasterObject.transform.Find("zombiebite").gameObject))
         {
-            List<GameObject> objectsChildren = oldbp.objectsToSpawnAsChildren.ToList();
+            List<GameObject> objectsChildren = zombieBlueprint.objectsToSpawnAsChildren.ToList();
             objectsChildren.Add(UManager.MasterObject.transform.Find("zombiebite").gameObject);
-            oldbp.objectsToSpawnAsChildren = objectsChildren.ToArray();
+            zombieBlueprint.objectsToSpawnAsChildren = objectsChildren.ToArray();
         }
         // Units that held a right weapon get the grab weapon in both hands.
         if (unit.WeaponHandler != null && unit.WeaponHandler.rightWeapon != null)
         {
-            oldbp.RightWeapon = grabWeapon;
-            oldbp.LeftWeapon = grabWeapon;
+            zombieBlueprint.RightWeapon = grabWeapon;
+            zombieBlueprint.LeftWeapon = grabWeapon;
         }
         // Spawned 1000 units above the body, so it does not collide before its rigs are moved onto
         // the corpse's pose.
-        GameObject unit2 = oldbp.Spawn(unit.data.mainRig.position + Vector3.up * 1000f, unit.data.mainRig.rotation, OppositeTeam(unit.Team))[0];
-        Landfall.TABS.Unit xyz = unit2.GetComponent<Landfall.TABS.Unit>();
+        GameObject zombieObject = zombieBlueprint.Spawn(unit.data.mainRig.position + Vector3.up * 1000f, unit.data.mainRig.rotation, OppositeTeam(unit.Team))[0];
+        Landfall.TABS.Unit zombie = zombieObject.GetComponent<Landfall.TABS.Unit>();
 
         Rigidbody[] rigs = unit.data.allRigs.AllRigs;
-        Rigidbody[] rigs2 = xyz.data.allRigs.AllRigs;
+        Rigidbody[] rigs2 = zombie.data.allRigs.AllRigs;
 
         Rigidbody[] rigsOfOldRigs = unit.GetComponentsInChildren<Rigidbody>();
-        unit2.transform.localScale = unit.transform.localScale;
+        zombieObject.transform.localScale = unit.transform.localScale;
 
         // Copies pose and velocity rig by rig by index, so the zombie takes over the falling body.
         for (int i = 0; i < rigs2.Length; i++)
@@ -245,18 +245,18 @@ public class Zombification : UnitEffectBase
         }
         // One shared material replaces every material slot, so the whole zombie has a single
         // colour.
-        Material zombieColor = new Material(unit2.GetComponentInChildren<Renderer>().material);
+        Material zombieColor = new Material(zombieObject.GetComponentInChildren<Renderer>().material);
         zombieColor.color = UManager.redZombieColor;
 
-        foreach (Renderer rend in unit2.GetComponentsInChildren<Renderer>())
+        foreach (Renderer rend in zombieObject.GetComponentsInChildren<Renderer>())
         {
             List<Material> materials = new List<Material>();
             foreach (var mat in rend.materials)
                 materials.Add(zombieColor);
             rend.materials = materials.ToArray();
         }
-        xyz.data.fallTime = 0.3f;
-        Scream(xyz);
+        zombie.data.fallTime = 0.3f;
+        Scream(zombie);
         Destroy(unit.gameObject);
     }
 
@@ -361,7 +361,7 @@ public class 偷窃者 : CollisionWeaponEffect
                 {
                     base.transform.root.GetComponentInChildren<HoldingHandler>().LetGoOfWeapon(this.gameObject);
                     this.gameObject.AddComponent<RemoveAfterSeconds>().shrink = true;
-                    Weapon f = base.transform.root.GetComponent<Landfall.TABS.Unit>().unitBlueprint.SetWeapon(base.transform.root.GetComponent<Landfall.TABS.Unit>(), base.transform.root.GetComponent<Landfall.TABS.Unit>().Team, guns, new Landfall.TABS.PropItemData(), 自己, base.transform.root.GetComponent<Landfall.TABS.Unit>().data.mainRig.rotation, new List<GameObject>(), false);
+                    Weapon stolenWeapon = base.transform.root.GetComponent<Landfall.TABS.Unit>().unitBlueprint.SetWeapon(base.transform.root.GetComponent<Landfall.TABS.Unit>(), base.transform.root.GetComponent<Landfall.TABS.Unit>().Team, guns, new Landfall.TABS.PropItemData(), 自己, base.transform.root.GetComponent<Landfall.TABS.Unit>().data.mainRig.rotation, new List<GameObject>(), false);
                     // The attacker's other hand copies the victim's activity for the same hand, so
                     // two-handed poses carry over.
                     if (自己 == HoldingHandler.HandType.LeftWeapon)
@@ -370,9 +370,9 @@ public class 偷窃者 : CollisionWeaponEffect
                         base.transform.root.GetComponentInChildren<HoldingHandler>().leftHandActivity = ImHit.GetComponentInChildren<HoldingHandler>().leftHandActivity;
                     // Joints from the old holder are removed, so the stolen weapon is not tied to
                     // the victim.
-                    if (f.GetComponent<ConfigurableJoint>() != null)
+                    if (stolenWeapon.GetComponent<ConfigurableJoint>() != null)
                     {
-                        foreach (ConfigurableJoint 堵塞 in f.GetComponentsInChildren<ConfigurableJoint>()) { Destroy(堵塞); }
+                        foreach (ConfigurableJoint 堵塞 in stolenWeapon.GetComponentsInChildren<ConfigurableJoint>()) { Destroy(堵塞); }
                     }
                     Destroy(guns);
                     Destroy(this.gameObject);
@@ -453,11 +453,11 @@ public class 追踪 : MonoBehaviour
         bool flag = target.rig;
         if (flag)
         {
-            float magnitude2 = Vector3.Distance(base.transform.position, target.rig.position);
+            float distance = Vector3.Distance(base.transform.position, target.rig.position);
             // Aims at the target's position plus its velocity times the prediction value, so a
             // prediction of 0 aims at its current spot.
             move.velocity += (target.rig.position + target.rig.velocity * this.preditction - base.transform.position).normalized * this.force * this.forceOverTime.Evaluate(this.counter) * Time.deltaTime;
-            move.velocity += this.upTarget.forward * this.upForce * this.upForceOverRange.Evaluate(magnitude2) * this.upForceOverTimes.Evaluate(this.counter) * Time.deltaTime;
+            move.velocity += this.upTarget.forward * this.upForce * this.upForceOverRange.Evaluate(distance) * this.upForceOverTimes.Evaluate(this.counter) * Time.deltaTime;
             // Drag removes drag times curve times dt of the velocity each frame.
             move.velocity -= move.velocity * this.drag * this.dragOverTime.Evaluate(this.counter) * Time.deltaTime;
         }
@@ -509,12 +509,12 @@ public class Add_effects : MonoBehaviour
     void Start()
     {
         comment = "by 示例制作者";
-        GameObject gameObject = UnityEngine.Object.Instantiate(effects, base.transform.position, base.transform.rotation, base.transform);
-        gameObject.transform.localScale *= effectsSize;
+        GameObject spawnedEffect = UnityEngine.Object.Instantiate(effects, base.transform.position, base.transform.rotation, base.transform);
+        spawnedEffect.transform.localScale *= effectsSize;
         // This overrides the spawn position with the world point in vector3.
-        gameObject.transform.position = vector3;
-        gameObject.GetComponentInChildren<ParticleSystem>().loop = true;
-        gameObject.GetComponentInChildren<ParticleSystem>().startColor = color;
+        spawnedEffect.transform.position = vector3;
+        spawnedEffect.GetComponentInChildren<ParticleSystem>().loop = true;
+        spawnedEffect.GetComponentInChildren<ParticleSystem>().startColor = color;
     }
     static string comment = "";
     public Vector3 vector3;

@@ -299,12 +299,12 @@ public class SLMATool{
 	/// <summary>
 	/// The index selects the map to clone from the Maps list.
 	/// </summary>
-	public static MapAsset CreateMap(int campaignToClone){
+	public static MapAsset CreateMap(int mapToClone){
 		var maps = LandfallUnitDatabase.GetDatabase().GetField("Maps") as List<MapAsset>;
-		MapAsset campaign = GameObject.Instantiate(maps[campaignToClone]);
-		campaign.Entity.GUID = DatabaseID.NewID();
-		maps.Add(campaign);
+		MapAsset map = GameObject.Instantiate(maps[mapToClone]);
+		map.Entity.GUID = DatabaseID.NewID();
+		maps.Add(map);
 
-		return campaign;
+		return map;
 	}
 }

@@ -48,7 +48,7 @@ foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 // Renderer.materials hands back per-renderer material instances, so this tint stays on this piece.
 // A channel of 3 is above the usual 0–1 range and drives the colour overbright: red only here, and
 // cyan in the (0,3,3) branches.
-foreach (Material r2 in r.materials) r2.color=new Color(3f,0,0);
+foreach (Material material in r.materials) material.color=new Color(3f,0,0);
 }
 }
 if (cloth == MyPool.GetObject("衣服1")) {
@@ -119,7 +119,7 @@ t.blueMaterial.color=new Color(0,3,3);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0.4f,0.4f,0.4f);
+foreach (Material material in r.materials) material.color=new Color(0.4f,0.4f,0.4f);
 }
 }
 if (cloth == MyPool.GetObject("盔甲3")) {
@@ -131,7 +131,7 @@ t.blueMaterial.color=new Color(0.4f,0.4f,0.4f);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("护肩1")) {
@@ -143,7 +143,7 @@ t.blueMaterial.color=new Color(0.4f,0.4f,0.4f);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("衣服3")) {
@@ -170,7 +170,7 @@ t.blueMaterial.color=new Color(0.4f,0.4f,0.4f);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("护肩3")) {
@@ -204,7 +204,7 @@ t.blueMaterial.color=new Color(0.4f,0.4f,0.4f);
 if (cloth == MyPool.GetObject("头盔3")) {
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("衣服5")) {
@@ -224,7 +224,7 @@ t.blueMaterial.color=new Color(1f,1f,1f);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("盔甲4")) {
@@ -236,7 +236,7 @@ t.blueMaterial.color=new Color(1f,1f,1f);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("衣服6")) {
@@ -248,7 +248,7 @@ t.blueMaterial.color=new Color(1f,1f,1f);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(1f,1f,1f);
+foreach (Material material in r.materials) material.color=new Color(1f,1f,1f);
 }
 }
 if (cloth == MyPool.GetObject("裤7")) {
@@ -260,7 +260,7 @@ t.blueMaterial.color=new Color(1f,1f,1f);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("鞋2")) {
@@ -280,7 +280,7 @@ t.blueMaterial.color=new Color(1f,1f,1f);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("霓虹头盔")) {
@@ -293,7 +293,7 @@ t.blueMaterial.color=new Color(0.1f,0.1f,0.1f);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("霓虹口罩")) {
@@ -312,7 +312,7 @@ t.blueMaterial.color=new Color(0.1f,0.1f,0.1f);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("霓虹衣服")) {
@@ -331,7 +331,7 @@ t.blueMaterial.color=new Color(0.1f,0.1f,0.1f);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("霓虹护肩")) {
@@ -343,7 +343,7 @@ t.blueMaterial.color=new Color(0.1f,0.1f,0.1f);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("霓虹剑鞘")) {
@@ -355,7 +355,7 @@ t.blueMaterial.color=new Color(0.1f,0.1f,0.1f);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("霓虹护腕")) {
@@ -367,7 +367,7 @@ t.blueMaterial.color=new Color(0.1f,0.1f,0.1f);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("霓虹裤子")) {
@@ -379,7 +379,7 @@ t.blueMaterial.color=new Color(0.1f,0.1f,0.1f);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("霓虹护腿1")) {
@@ -398,7 +398,7 @@ t.blueMaterial.color=new Color(0.1f,0.1f,0.1f);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("霓虹鞋子")) {
@@ -410,13 +410,13 @@ t.blueMaterial.color=new Color(0.1f,0.1f,0.1f);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("霓虹手套")) {
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0.1f,0.1f,0.1f);
+foreach (Material material in r.materials) material.color=new Color(0.1f,0.1f,0.1f);
 }
 }
 if (cloth == MyPool.GetObject("忍者头盔")) {
@@ -429,7 +429,7 @@ t.blueMaterial.color=new Color(0,0,3);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("忍者面罩")) {
@@ -448,7 +448,7 @@ t.blueMaterial.color=new Color(0,0,3);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("忍者衣服")) {
@@ -467,7 +467,7 @@ t.blueMaterial.color=new Color(0,0,3);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("忍者裤子")) {
@@ -479,13 +479,13 @@ t.blueMaterial.color=new Color(0,0,3);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("忍者鞋子")) {
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("摔跤手裤子")) {
@@ -498,13 +498,13 @@ t.blueMaterial.color=new Color(0.8f,0.8f,0.8f);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,0,0.1f);
+foreach (Material material in r.materials) material.color=new Color(0,0,0.1f);
 }
 }
 if (cloth == MyPool.GetObject("摔跤手手套")) {
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("枪手の裤子")) {
@@ -560,7 +560,7 @@ if (cloth == MyPool.GetObject("青税·光环")) {
 cloth.transform.localScale*=1.8f;
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("青税·头盔")) {
@@ -572,7 +572,7 @@ t.blueMaterial.color=new Color(0.5f,0.5f,0.5f);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("青税·外套")) {
@@ -584,7 +584,7 @@ t.blueMaterial.color=new Color(0.5f,0.5f,0.5f);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("青税·裤子")) {
@@ -596,7 +596,7 @@ t.blueMaterial.color=new Color(0.5f,0.5f,0.5f);
 }
 foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
-foreach (Material r2 in r.materials) r2.color=new Color(0,3,3);
+foreach (Material material in r.materials) material.color=new Color(0,3,3);
 }
 }
 if (cloth == MyPool.GetObject("青税·衣服")) {
@@ -619,7 +619,7 @@ foreach (Renderer r in cloth.GetComponentsInChildren<Renderer>())
 {
 // The tint goes straight onto the renderer materials without a TeamColor step, so both teams get
 // the same 0.5 grey.
-foreach (Material r2 in r.materials) r2.color=new Color(0.5f,0.5f,0.5f);
+foreach (Material material in r.materials) material.color=new Color(0.5f,0.5f,0.5f);
 }
 }
 if (cloth == MyPool.GetObject("法师面具")) {

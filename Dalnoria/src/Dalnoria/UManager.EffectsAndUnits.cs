@@ -23,16 +23,16 @@ namespace Dalnoria
                     // Renderer.materials hands back per-renderer instances, so this tint does not
                     // alter the shared material assets. Channels above 1 push the colour past
                     // normal brightness.
-                    foreach (var renderer1 in renderer.materials)
-                        renderer1.color = new Color(0f, 3f, 3f);
+                    foreach (var material in renderer.materials)
+                        material.color = new Color(0f, 3f, 3f);
                 }
             }
             if (effect == MyPool.GetObject("冰火灼烧"))
             {
                 foreach (var renderer in effect.GetComponentsInChildren<Renderer>())
                 {
-                    foreach (var renderer11 in renderer.materials)
-                        renderer11.color = new Color(0f, 1.5f, 2f);
+                    foreach (var material in renderer.materials)
+                        material.color = new Color(0f, 1.5f, 2f);
                 }
             }
         }
@@ -56,11 +56,11 @@ namespace Dalnoria
             {
                 if (unit.GetComponent<TeamColor>())
                 {
-                    foreach (var tc in unit.gameObject.GetComponentsInChildren<Renderer>())
+                    foreach (var renderer in unit.gameObject.GetComponentsInChildren<Renderer>())
                     {
-                        if (!tc.GetComponent<TeamColor>()) continue;
-                        tc.GetComponent<TeamColor>().blueMaterial = (Material)SDic["materials"]["black"];
-                        tc.GetComponent<TeamColor>().redMaterial = (Material)SDic["materials"]["black"];
+                        if (!renderer.GetComponent<TeamColor>()) continue;
+                        renderer.GetComponent<TeamColor>().blueMaterial = (Material)SDic["materials"]["black"];
+                        renderer.GetComponent<TeamColor>().redMaterial = (Material)SDic["materials"]["black"];
                     }
                     // Returning here ends the method, so none of the later model checks run for
                     // this unit.
@@ -68,11 +68,11 @@ namespace Dalnoria
                 }
                 else
                 {
-                    foreach (var tc in unit.gameObject.GetComponentsInChildren<Renderer>())
+                    foreach (var renderer in unit.gameObject.GetComponentsInChildren<Renderer>())
                     {
                         // Each renderer gets its own TeamColor, so that renderer keeps these
                         // materials whichever team the unit is on.
-                        TeamColor teamColor = tc.gameObject.AddComponent<TeamColor>();
+                        TeamColor teamColor = renderer.gameObject.AddComponent<TeamColor>();
                         teamColor.redMaterial = (Material)SDic["materials"]["black"];
                         teamColor.blueMaterial = (Material)SDic["materials"]["black"];
                     }
@@ -82,19 +82,19 @@ namespace Dalnoria
             {
                 if (unit.GetComponent<TeamColor>())
                 {
-                    foreach (var tc in unit.gameObject.GetComponentsInChildren<Renderer>())
+                    foreach (var renderer in unit.gameObject.GetComponentsInChildren<Renderer>())
                     {
-                        if (!tc.GetComponent<TeamColor>()) continue;
-                        tc.GetComponent<TeamColor>().blueMaterial = (Material)SDic["materials"]["grey2"];
-                        tc.GetComponent<TeamColor>().redMaterial = (Material)SDic["materials"]["Darkergrey"];
+                        if (!renderer.GetComponent<TeamColor>()) continue;
+                        renderer.GetComponent<TeamColor>().blueMaterial = (Material)SDic["materials"]["grey2"];
+                        renderer.GetComponent<TeamColor>().redMaterial = (Material)SDic["materials"]["Darkergrey"];
                     }
                     return;
                 }
                 else
                 {
-                    foreach (var tc in unit.gameObject.GetComponentsInChildren<Renderer>())
+                    foreach (var renderer in unit.gameObject.GetComponentsInChildren<Renderer>())
                     {
-                        TeamColor teamColor = tc.gameObject.AddComponent<TeamColor>();
+                        TeamColor teamColor = renderer.gameObject.AddComponent<TeamColor>();
                         teamColor.redMaterial = (Material)SDic["materials"]["Darkergrey"];
                         teamColor.blueMaterial =(Material)SDic["materials"]["grey2"];
                     }
@@ -106,31 +106,31 @@ namespace Dalnoria
                 // the whole unit.
                 Material material = new Material((Material)SDic["materials"]["TABS_Red"]);
                 material.color = new Color(0.5f, 0f, 0f);
-                foreach (var material1 in unit.GetComponentsInChildren<Renderer>())
+                foreach (var renderer in unit.GetComponentsInChildren<Renderer>())
                 {
-                    var ms = material1.materials;
+                    var ms = renderer.materials;
                     // The slot count stays the same. Every existing slot is overwritten with the
                     // copy.
                     for(int j = 0; j < ms.Length; j++) ms[j] = material;
                     // The materials array is a copy, so the edited array must be assigned back to
                     // take effect.
-                    material1.materials = ms;
+                    renderer.materials = ms;
                 }
                 if (unit.GetComponent<TeamColor>())
                 {
-                    foreach (var tc in unit.gameObject.GetComponentsInChildren<Renderer>())
+                    foreach (var renderer in unit.gameObject.GetComponentsInChildren<Renderer>())
                     {
-                        if (!tc.GetComponent<TeamColor>()) continue;
-                        tc.GetComponent<TeamColor>().blueMaterial = material;
-                        tc.GetComponent<TeamColor>().redMaterial = material;
+                        if (!renderer.GetComponent<TeamColor>()) continue;
+                        renderer.GetComponent<TeamColor>().blueMaterial = material;
+                        renderer.GetComponent<TeamColor>().redMaterial = material;
                     }
                     return;
                 }
                 else
                 {
-                    foreach (var tc in unit.gameObject.GetComponentsInChildren<Renderer>())
+                    foreach (var renderer in unit.gameObject.GetComponentsInChildren<Renderer>())
                     {
-                        TeamColor teamColor = tc.gameObject.AddComponent<TeamColor>();
+                        TeamColor teamColor = renderer.gameObject.AddComponent<TeamColor>();
                         teamColor.redMaterial = material;
                         teamColor.blueMaterial = material;
                     }
@@ -138,25 +138,25 @@ namespace Dalnoria
             }
             if (unit.gameObject.name == MyPool.GetObject("战车模型").name)
             {
-                foreach (var r in unit.GetComponentsInChildren<Renderer>()) foreach (var r1 in r.materials) r1.color = new Color(0f, 1.5f, 2f);
-                foreach (var r2 in unit.GetComponentsInChildren<TeamColor>())
+                foreach (var renderer in unit.GetComponentsInChildren<Renderer>()) foreach (var material in renderer.materials) material.color = new Color(0f, 1.5f, 2f);
+                foreach (var teamColor in unit.GetComponentsInChildren<TeamColor>())
                 {
                     // Copies are made before tinting, so the source team materials used by other
                     // units stay unchanged.
-                    r2.redMaterial = new Material(r2.redMaterial);
-                    r2.blueMaterial = new Material(r2.blueMaterial);
-                    r2.redMaterial.color = new Color(0f, 1.5f, 2f);
-                    r2.blueMaterial.color = new Color(0f, 1.5f, 2f);
+                    teamColor.redMaterial = new Material(teamColor.redMaterial);
+                    teamColor.blueMaterial = new Material(teamColor.blueMaterial);
+                    teamColor.redMaterial.color = new Color(0f, 1.5f, 2f);
+                    teamColor.blueMaterial.color = new Color(0f, 1.5f, 2f);
                 }
             }
             if (unit.gameObject.name == MyPool.GetObject("税刺党大象模型").name)
             {
-                foreach (var r2 in unit.GetComponentsInChildren<TeamColor>())
+                foreach (var teamColor in unit.GetComponentsInChildren<TeamColor>())
                 {
-                    r2.redMaterial = new Material(r2.redMaterial);
-                    r2.blueMaterial = new Material(r2.blueMaterial);
-                    r2.redMaterial.color = new Color(0f, 1f, 2f);
-                    r2.blueMaterial.color = new Color(0f, 1f, 2f);
+                    teamColor.redMaterial = new Material(teamColor.redMaterial);
+                    teamColor.blueMaterial = new Material(teamColor.blueMaterial);
+                    teamColor.redMaterial.color = new Color(0f, 1f, 2f);
+                    teamColor.blueMaterial.color = new Color(0f, 1f, 2f);
                 }
             }
         }

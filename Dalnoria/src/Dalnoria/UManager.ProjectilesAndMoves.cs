@@ -58,12 +58,12 @@ namespace Dalnoria
 						}
 					}
 				}
-				foreach (Renderer renderer2 in projhit.GetComponentsInChildren<Renderer>())
+				foreach (Renderer renderer in projhit.GetComponentsInChildren<Renderer>())
 				{
 					{
-						foreach (Material material2 in renderer2.materials)
+						foreach (Material material in renderer.materials)
 						{
-							material2.color = new Color(0f, 0f, 3f);
+							material.color = new Color(0f, 0f, 3f);
 						}
 					}
 				}
@@ -131,12 +131,12 @@ namespace Dalnoria
 						}
 					}
 				}
-				foreach (Renderer renderer2 in projhit.GetComponentsInChildren<Renderer>())
+				foreach (Renderer renderer in projhit.GetComponentsInChildren<Renderer>())
 				{
 					{
-						foreach (Material material2 in renderer2.materials)
+						foreach (Material material in renderer.materials)
 						{
-							material2.color = new Color(0f, 0f, 3f);
+							material.color = new Color(0f, 0f, 3f);
 						}
 					}
 				}
@@ -192,15 +192,15 @@ namespace Dalnoria
 						}
 					}
 				}
-				foreach (SpawnObject spawnobject in move.GetComponentsInChildren<SpawnObject>())
+				foreach (SpawnObject spawnObject in move.GetComponentsInChildren<SpawnObject>())
 				{
 					// Doubling the count while halving the delay multiplies the output rate by
 					// four. For example, 3 spawns every 1s becomes 6 spawns every 0.5s.
-					spawnobject.numberToSpawn*=2;
-					spawnobject.timeBetweenSpawns*=0.5f;
+					spawnObject.numberToSpawn*=2;
+					spawnObject.timeBetweenSpawns*=0.5f;
 					// Makes the storm spawn the shuriken weapon's projectile, so the shuriken
 					// branch of SetProjectile also applies to what it throws.
-					spawnobject.objectToSpawn=UPool.MyPool.GetObject("手里剑").GetComponentInChildren<RangeWeapon>().ObjectToSpawn;
+					spawnObject.objectToSpawn=UPool.MyPool.GetObject("手里剑").GetComponentInChildren<RangeWeapon>().ObjectToSpawn;
 				}
 			}
 			if (move == UPool.MyPool.GetObject("无限格挡"))
@@ -302,9 +302,9 @@ namespace Dalnoria
 						}
 					}
 				}
-				foreach (AddObjectEffect effect4 in move.GetComponentsInChildren<AddObjectEffect>())
+				foreach (AddObjectEffect effect in move.GetComponentsInChildren<AddObjectEffect>())
 				{
-					effect4.gameObject.AddComponent<AddObjectEffect>().EffectPrefab = UPool.MyPool.GetObject("火效果").GetComponent<UnitEffectBase>();
+					effect.gameObject.AddComponent<AddObjectEffect>().EffectPrefab = UPool.MyPool.GetObject("火效果").GetComponent<UnitEffectBase>();
 				}
 				foreach (EventCondition cond in move.GetComponentInChildren<ConditionalEvent>().events[0].conditions)
 				{

@@ -80,7 +80,7 @@ public class UPool
 			gameObject.name = Assembly.GetCallingAssembly().GetName().Name + ":" + name;
 
 			if(entity != null){
-				var compat = entity as CharacterItem;
+				var characterItem = entity as CharacterItem;
 
 				// Entity
 				entity.Entity.GUID = id != 0 ? new DatabaseID(id) : DatabaseID.NewID();
@@ -88,7 +88,7 @@ public class UPool
 				if(icon)entity.Entity.SpriteIcon = icon;
 
 				// Character Item
-				if(compat)compat.SetField("m_showInEditor", showInEditor);
+				if(characterItem)characterItem.SetField("m_showInEditor", showInEditor);
 				// Only the first matching type is registered; the Contains check keeps repeated
 				// calls from adding a duplicate entry.
 				if(entity is Landfall.TABS.UnitEditor.SpecialAbility){
