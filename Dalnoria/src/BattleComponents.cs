@@ -232,7 +232,6 @@ public class Zombification : UnitEffectBase
         Rigidbody[] rigs = unit.data.allRigs.AllRigs;
         Rigidbody[] rigs2 = zombie.data.allRigs.AllRigs;
 
-        Rigidbody[] rigsOfOldRigs = unit.GetComponentsInChildren<Rigidbody>();
         zombieObject.transform.localScale = unit.transform.localScale;
 
         // Copies pose and velocity rig by rig by index, so the zombie takes over the falling body.
@@ -410,7 +409,7 @@ public class 召唤兵种 : MonoBehaviour
         {
             // Units are centred along forward. With 10 units and spacing 1, the offsets run from
             // -5 to 4.
-            Landfall.TABS.Unit unit = this.blueprint.Spawn(base.transform.position + Vector3.forward * (float)i * this.spacing - Vector3.forward * this.spacing * (float)this.number * 0.5f, base.transform.rotation, base.transform.root.GetComponent<Landfall.TABS.Unit>().data.team, 1f)[0].GetComponent<Landfall.TABS.Unit>();
+            Landfall.TABS.Unit unit = this.blueprint.Spawn(base.transform.position + Vector3.forward * i * this.spacing - Vector3.forward * this.spacing * this.number * 0.5f, base.transform.rotation, base.transform.root.GetComponent<Landfall.TABS.Unit>().data.team, 1f)[0].GetComponent<Landfall.TABS.Unit>();
             if (this.sprint)
             {
                 unit.GetComponentInChildren<GeneralInput>().shift = true;
@@ -418,7 +417,7 @@ public class 召唤兵种 : MonoBehaviour
             if (time)
             {
                 // When a timer exists, any damage to a spawned unit freezes time.
-                unit.GetComponentInChildren<HealthHandler>().AssignDamageAction(new Action(time.Freeze));
+                unit.GetComponentInChildren<HealthHandler>().AssignDamageAction(time.Freeze);
             }
         }
     }
@@ -450,8 +449,7 @@ public class 追踪 : MonoBehaviour
     private void Update()
     {
         this.counter += Time.deltaTime;
-        bool flag = target.rig;
-        if (flag)
+        if (target.rig)
         {
             float distance = Vector3.Distance(base.transform.position, target.rig.position);
             // Aims at the target's position plus its velocity times the prediction value, so a
@@ -465,22 +463,19 @@ public class 追踪 : MonoBehaviour
     }
     private void Awake()
     {
-        {
-            var data = SLMALoader.SDic;
-            // Curves are read from the loaded P_MagicMissile prefab when the component wakes;
-            // upTarget is this projectile's own copy of the prefab's.
-            var temp = (data["projectiles"]["P_MagicMissile"] as GameObject).GetComponent<MoveTransformMissile>();
-            upTarget = Instantiate(temp.upTarget, transform);
+        // Curves are read from the loaded P_MagicMissile prefab when the component wakes;
+        // upTarget is this projectile's own copy of the prefab's.
+        var temp = (SLMALoader.SDic["projectiles"]["P_MagicMissile"] as GameObject).GetComponent<MoveTransformMissile>();
+        upTarget = Instantiate(temp.upTarget, transform);
 
-            upForceOverRange = temp.upForceOverRange;
+        upForceOverRange = temp.upForceOverRange;
 
-            upForceOverTimes = temp.upForceOverTimes;
+        upForceOverTimes = temp.upForceOverTimes;
 
-            this.dragOverTime = temp.dragOverTime;
+        this.dragOverTime = temp.dragOverTime;
 
-            forceOverTime = temp.forceOverTime;
+        forceOverTime = temp.forceOverTime;
 
-        }
     }
     public float minRot = 300f;
     public float maxRot = 700f;

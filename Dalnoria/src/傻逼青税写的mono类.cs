@@ -16,12 +16,10 @@ public class 傻逼青税写的mono类 : MonoBehaviour
     }
     IEnumerator 我敲你妈只能编辑我()
     {
-        {
-            // The object grows by 1.5 on its own. As a child of the root, it appears 2.25 times
-            // its original size.
-            我自己.transform.localScale *= 1.5f;
-            我的爸爸.transform.localScale *= 1.5f;
-        }
+        // The object grows by 1.5 on its own. As a child of the root, it appears 2.25 times
+        // its original size.
+        我自己.transform.localScale *= 1.5f;
+        我的爸爸.transform.localScale *= 1.5f;
         yield break;
     }
 }

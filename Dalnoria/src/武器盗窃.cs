@@ -44,7 +44,6 @@ public class 武器盗窃 : CollisionWeaponEffect
             }
 
             weaponToSteal.transform.SetParent(null);
-            weaponToSteal.transform.parent = null;
 
             this.GetComponent<Weapon>()
                 .connectedData.unit.holdingHandler.LetGoOfWeapon(gameObject);

@@ -49,22 +49,18 @@ namespace Dalnoria
 				// this object is recolored and not the shared asset.
 				foreach (Renderer renderer in proj.GetComponentsInChildren<Renderer>())
 				{
+					foreach (Material material in renderer.materials)
 					{
-						foreach (Material material in renderer.materials)
-						{
-							// Color components above 1 are kept as they are, which makes the blue
-							// overbright instead of clamping it at full blue.
-							material.color = new Color(0f, 0f, 3f);
-						}
+						// Color components above 1 are kept as they are, which makes the blue
+						// overbright instead of clamping it at full blue.
+						material.color = new Color(0f, 0f, 3f);
 					}
 				}
 				foreach (Renderer renderer in projhit.GetComponentsInChildren<Renderer>())
 				{
+					foreach (Material material in renderer.materials)
 					{
-						foreach (Material material in renderer.materials)
-						{
-							material.color = new Color(0f, 0f, 3f);
-						}
+						material.color = new Color(0f, 0f, 3f);
 					}
 				}
 				projhit.objectsToSpawn = new ObjectToSpawn[]
@@ -124,20 +120,16 @@ namespace Dalnoria
 			{
 				foreach (Renderer renderer in proj.GetComponentsInChildren<Renderer>())
 				{
+					foreach (Material material in renderer.materials)
 					{
-						foreach (Material material in renderer.materials)
-						{
-							material.color = new Color(0f, 0f, 3f);
-						}
+						material.color = new Color(0f, 0f, 3f);
 					}
 				}
 				foreach (Renderer renderer in projhit.GetComponentsInChildren<Renderer>())
 				{
+					foreach (Material material in renderer.materials)
 					{
-						foreach (Material material in renderer.materials)
-						{
-							material.color = new Color(0f, 0f, 3f);
-						}
+						material.color = new Color(0f, 0f, 3f);
 					}
 				}
 			}
@@ -149,11 +141,9 @@ namespace Dalnoria
 			{
 				foreach (Renderer renderer in move.GetComponentsInChildren<Renderer>())
 				{
+					foreach (Material material in renderer.materials)
 					{
-						foreach (Material material in renderer.materials)
-						{
-							material.color = new Color(0f, 3f, 3f);
-						}
+						material.color = new Color(0f, 3f, 3f);
 					}
 				}
 				// Reads only events[0], so the move must have a ConditionalEvent with at least one
@@ -185,11 +175,9 @@ namespace Dalnoria
 				
 				foreach (Renderer renderer in move.GetComponentsInChildren<Renderer>())
 				{
+					foreach (Material material in renderer.materials)
 					{
-						foreach (Material material in renderer.materials)
-						{
-							material.color = new Color(0f, 3f, 3f);
-						}
+						material.color = new Color(0f, 3f, 3f);
 					}
 				}
 				foreach (SpawnObject spawnObject in move.GetComponentsInChildren<SpawnObject>())
@@ -295,11 +283,9 @@ namespace Dalnoria
 				}
 				foreach (Renderer renderer in move.GetComponentsInChildren<Renderer>())
 				{
+					foreach (Material material in renderer.materials)
 					{
-						foreach (Material material in renderer.materials)
-						{
-							material.color = new Color(3f, 0f, 0f);
-						}
+						material.color = new Color(3f, 0f, 0f);
 					}
 				}
 				foreach (AddObjectEffect effect in move.GetComponentsInChildren<AddObjectEffect>())

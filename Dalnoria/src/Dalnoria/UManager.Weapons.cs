@@ -29,10 +29,9 @@ namespace Dalnoria
             }
             if (weapon == MyPool.GetObject("弓1"))
             {
-                // Casts SLMALoader.SDic to a two-level dictionary and indexes it directly. A
-                // missing "projectiles" or "P_Bow_Bomb" key throws KeyNotFoundException instead of
-                // leaving the old projectile.
-                range.ObjectToSpawn = (GameObject)((Dictionary<string, Dictionary<string, object>>)SLMALoader.SDic)["projectiles"]["P_Bow_Bomb"];
+                // Indexes SLMALoader.SDic directly. A missing "projectiles" or "P_Bow_Bomb" key
+                // throws KeyNotFoundException instead of leaving the old projectile.
+                range.ObjectToSpawn = (GameObject)SLMALoader.SDic["projectiles"]["P_Bow_Bomb"];
                 // The melee and range parameters are used without null checks, so each branch
                 // relies on the caller passing the matching weapon kind.
                 range.numberOfObjects = 2;
@@ -417,10 +416,6 @@ namespace Dalnoria
                 // The staff fires six objects per shot, and unitToSpawn makes each of them spawn
                 // 骷髅兵.
                 range.numberOfObjects = 6;
-                range.unitToSpawn = 骷髅兵;
-                range.unitToSpawn = 骷髅兵;
-                range.unitToSpawn = 骷髅兵;
-                range.unitToSpawn = 骷髅兵;
                 range.unitToSpawn = 骷髅兵;
                 // The small force and the 10-unit range keep the summoned units close to the
                 // caster.

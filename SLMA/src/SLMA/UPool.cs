@@ -38,7 +38,7 @@ public class UPool
 
 	public GameObject Pooler{
 		get{
-			return daddy ?? null;
+			return daddy;
 		}
 	}
 
