@@ -71,7 +71,7 @@ public class 武器盗窃 : CollisionWeaponEffect
             ConfigurableJoint[] joints = Object.FindObjectsOfType<ConfigurableJoint>();
             foreach (var joint in joints)
             {
-                // ✅ 判断：连接对象 或 自己所在对象 有新武器的Transform
+                // 判断：连接对象 或 自己所在对象 有新武器的Transform
                 if (joint.connectedBody && joint.connectedBody.transform == newWeapon.transform ||
                     joint.transform == newWeapon.transform)
                 {
