@@ -13,11 +13,11 @@ namespace Dalnoria
             Debug.Log("运行核心！");
             Debug.Log("本模组制作by " + UManager.修改作者);
             Debug.Log("核心基于SLMAcore");
-            GameObject gameObject = new GameObject(UManager.模组名字);
+            GameObject modObject = new GameObject(UManager.模组名字);
             // DontDestroyOnLoad keeps this object, and the Main component added next, alive across
             // scene loads.
-            DontDestroyOnLoad(gameObject);
-            gameObject.AddComponent<Main>();
+            DontDestroyOnLoad(modObject);
+            modObject.AddComponent<Main>();
         }
     }
     [BepInPlugin("SLMAtemplate.Dalnoria", "Dalnoria", "1.0.0")]
@@ -37,22 +37,22 @@ namespace Dalnoria
             Debug.Log("Loaded " + UManager.模组名字 + "............");
             // FindObjectsOfTypeAll also returns inactive objects and loaded prefabs, not just
             // scene objects, so unspawned templates get customised too.
-            GameObject[] array = Resources.FindObjectsOfTypeAll<GameObject>();
-            for (int i = 0; i < array.Length; i++)
+            GameObject[] allObjects = Resources.FindObjectsOfTypeAll<GameObject>();
+            for (int i = 0; i < allObjects.Length; i++)
             {
                 // The checks are independent rather than else-if, so one object carrying several
                 // components goes through every matching handler.
-                if (array[i].GetComponent<Explosion>()) UManager.SetExplosion(array[i]);
-                if (array[i].GetComponent<WeaponItem>()) UManager.SetWeapon(array[i], array[i].GetComponent<MeleeWeapon>(), array[i].GetComponent<RangeWeapon>(), landfallUnitDatabase);// 武器
-                if (array[i].GetComponent<ProjectileHit>()) UManager.SetProjectile(array[i], array[i].GetComponent<ProjectileHit>(), landfallUnitDatabase);
-                if (array[i].GetComponent<PlaySoundEffect>()) UManager.SetEffects(array[i]);
-                if (array[i].GetComponent<Unit>()) UManager.SetUnits(array[i].GetComponent<Unit>(), landfallUnitDatabase);
+                if (allObjects[i].GetComponent<Explosion>()) UManager.SetExplosion(allObjects[i]);
+                if (allObjects[i].GetComponent<WeaponItem>()) UManager.SetWeapon(allObjects[i], allObjects[i].GetComponent<MeleeWeapon>(), allObjects[i].GetComponent<RangeWeapon>(), landfallUnitDatabase);// 武器
+                if (allObjects[i].GetComponent<ProjectileHit>()) UManager.SetProjectile(allObjects[i], allObjects[i].GetComponent<ProjectileHit>(), landfallUnitDatabase);
+                if (allObjects[i].GetComponent<PlaySoundEffect>()) UManager.SetEffects(allObjects[i]);
+                if (allObjects[i].GetComponent<Unit>()) UManager.SetUnits(allObjects[i].GetComponent<Unit>(), landfallUnitDatabase);
                 // Only SpawnObject is searched in children; the other components passed in must
                 // sit on the root object and may be null.
-                if (array[i].GetComponent<SpecialAbility>()) UManager.SetCombatMove(array[i], array[i].GetComponent<DodgeMove>(), array[i].GetComponent<BlockMove>(), array[i].GetComponentInChildren<SpawnObject>(), array[i].GetComponent<Cost>(), array[i].GetComponent<Wings>(), array[i].GetComponent<ReaperWings>(), landfallUnitDatabase);
-                if (array[i].GetComponent<PropItem>()) UManager.SetClothes(array[i], array[i].GetComponent<CharacterItem>(), array[i].GetComponent<Renderer>(), array[i].GetComponent<MeshRenderer>(), array[i].GetComponent<SkinnedMeshRenderer>(), landfallUnitDatabase);
+                if (allObjects[i].GetComponent<SpecialAbility>()) UManager.SetCombatMove(allObjects[i], allObjects[i].GetComponent<DodgeMove>(), allObjects[i].GetComponent<BlockMove>(), allObjects[i].GetComponentInChildren<SpawnObject>(), allObjects[i].GetComponent<Cost>(), allObjects[i].GetComponent<Wings>(), allObjects[i].GetComponent<ReaperWings>(), landfallUnitDatabase);
+                if (allObjects[i].GetComponent<PropItem>()) UManager.SetClothes(allObjects[i], allObjects[i].GetComponent<CharacterItem>(), allObjects[i].GetComponent<Renderer>(), allObjects[i].GetComponent<MeshRenderer>(), allObjects[i].GetComponent<SkinnedMeshRenderer>(), landfallUnitDatabase);
                 // Called for every object, whether or not any handler above matched.
-                UManager.SetAllGameObject(array[i], landfallUnitDatabase);
+                UManager.SetAllGameObject(allObjects[i], landfallUnitDatabase);
             }
             foreach (UnitBlueprint unitBlueprint in Resources.FindObjectsOfTypeAll<UnitBlueprint>())
             {
