@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine's value types (vectors, rotations, colours, rects, curves), written from its callers in this repository.
 using System;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {

@@ -1,6 +1,5 @@
 using Landfall.TABS;
 using static SLMA.UPool;
-using System.Collections.Generic;
 using UnityEngine;
 
 namespace Dalnoria
